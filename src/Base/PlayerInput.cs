@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace BraraVan.Base
+{
+	public class PlayerInput : MonoBehaviour
+	{
+	}
+}

@@ -1,0 +1,12 @@
+using UnityEngine;
+
+namespace BraraVan.Base
+{
+	public class Sound : MonoBehaviour
+	{
+		public void Play()
+		{
+			GetComponent<AudioSource>().Play();
+		}
+	}
+}
