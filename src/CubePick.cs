@@ -31,9 +31,6 @@ namespace BraraVan
 		private List<GameObject> collectedCubes = new List<GameObject>();
 		private Cube selected;
 		private bool dead;
-		/// <summary>
-		/// Unused by the shown code.
-		/// </summary>
 		private static System.Action cs;
 
 		void Start()
