@@ -116,7 +116,7 @@ namespace BraraVan
 				dead = true;
 				// Captured by both lambdas; the tween writes it and the GUI callback reads it as
 				// fade alpha.
-				float back = 0.0f;
+				float fadeAlpha = 0.0f;
 
 				if(sndDie != null)
 				{
@@ -125,7 +125,7 @@ namespace BraraVan
 
 				QuickIMGUI.Add("fadeOut", () =>
 				{
-					GUI.color = new Color(0.0f, 0.0f, 0.0f, back);
+					GUI.color = new Color(0.0f, 0.0f, 0.0f, fadeAlpha);
 					GUI.DrawTexture(new Rect(0,0,Screen.width, Screen.height), QuickIMGUI.texWhite);
 					GUI.color = Color.white;
 				});
@@ -135,7 +135,7 @@ namespace BraraVan
 				// Fades from clear to black over 0.5 seconds, then removes the overlay and reloads
 				// the current scene.
 				LeanTween.value(0f, 1f, 0.5f).setOnUpdate((float f) => {
-					back = f;
+					fadeAlpha = f;
 				}).setOnComplete(() => {
 					QuickIMGUI.Remove("fadeOut");
 					SceneManager.LoadScene(SceneManager.GetActiveScene().buildIndex);
