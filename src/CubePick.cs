@@ -58,7 +58,7 @@ namespace BraraVan
 			var hitSelected = false;
 			RaycastHit hitInfo;
 			// Trigger colliders are ignored so toggle zones never block aiming.
-			if (Physics.Raycast(ray, out hitInfo, reachLength, -1, QueryTriggerInteraction.Ignore))
+			if (Physics.Raycast(ray, out hitInfo, reachLength, Physics.AllLayers, QueryTriggerInteraction.Ignore))
 			{
 				var cube = hitInfo.collider.GetComponent<Cube>();
 				if (cube != null)

@@ -38,6 +38,7 @@ namespace UnityEngine
 	public enum QueryTriggerInteraction { Ignore }
 	public static class Physics
 	{
+		public const int AllLayers = -1;
 		public static bool Raycast(Ray ray, out RaycastHit hit, float maxDistance, int layerMask, QueryTriggerInteraction query)
 		{
 			hit = default;
